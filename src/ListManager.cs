@@ -195,8 +195,8 @@ namespace DotNetHelper
                         if (i != intTempIndex)
                         {
                             // The edited row is skipped so that keeping its own name is not a
-                            // clash. This check is case-sensitive.
-                            if (string.Compare(listViewprogram.Items[i].SubItems[1].Text, strprogramName, false) == 0)
+                            // clash. Names are compared ignoring case, as in IsExistTitle.
+                            if (string.Compare(listViewprogram.Items[i].SubItems[1].Text, strprogramName, true) == 0)
                             {
                                 blExistTitle = true;
                             }

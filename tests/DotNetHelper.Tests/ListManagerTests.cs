@@ -206,6 +206,25 @@ namespace DotNetHelper.Tests
         }
 
         [Fact]
+        public void EditRefusesTheNameOfAnotherRowIgnoringCase()
+        {
+            Select(1);
+            Raise(List, "OnDoubleClick", EventArgs.Empty);
+            Button add = Get<Button>("btnAdd");
+            Assert.Equal("修改(&M)", add.Text);
+
+            Get<TextBox>("txtprogramName").Text = "ildasm v1.1";
+            Assert.Equal("错误", ClickAdd()?.Text);
+            Assert.Equal("ILDASM v2.0", Row(1)[1]);
+            Assert.Equal("修改(&M)", add.Text);
+
+            Get<TextBox>("txtprogramName").Text = "ildasm V2.0";
+            Assert.Null(ClickAdd());
+            Assert.Equal("ildasm V2.0", Row(1)[1]);
+            Assert.Equal("添加(&A)", add.Text);
+        }
+
+        [Fact]
         public void DeleteRemovesTheRowAndClearEmptiesTheListAfterYes()
         {
             Select(1);
