@@ -126,11 +126,11 @@ namespace DotNetHelper
                             case 4:
                                 item.SubItems.Add("标准");
                                 break;
-                        } listViewprogram.Items.Add(item);
+                        }
+                        listViewprogram.Items.Add(item);
                     }
                 }
             }
-            xml = null;
         }
 
         private void btnprogramPath_Click(object sender, EventArgs e)
@@ -189,10 +189,9 @@ namespace DotNetHelper
                     bool blExistTitle = false;
                     // In modify mode the row index is the one captured when editing began, and the
                     // menu lock keeps it valid.
-                    int intTempIndex = intSelectedIndex;
                     for (int i = 0; i < listViewprogram.Items.Count; i++)
                     {
-                        if (i != intTempIndex)
+                        if (i != intSelectedIndex)
                         {
                             // The edited row is skipped so that keeping its own name is not a
                             // clash. Names are compared ignoring case, as in IsExistTitle.
@@ -204,11 +203,11 @@ namespace DotNetHelper
                     }
                     if (!blExistTitle)
                     {
-                        listViewprogram.Items[intTempIndex].SubItems[1].Text = strprogramName;
-                        listViewprogram.Items[intTempIndex].SubItems[2].Text = strprogramPath;
-                        listViewprogram.Items[intTempIndex].SubItems[3].Text = strParameters;
-                        listViewprogram.Items[intTempIndex].SubItems[4].Text = strStartupPath;
-                        listViewprogram.Items[intTempIndex].SubItems[5].Text = strWindowStyle;
+                        listViewprogram.Items[intSelectedIndex].SubItems[1].Text = strprogramName;
+                        listViewprogram.Items[intSelectedIndex].SubItems[2].Text = strprogramPath;
+                        listViewprogram.Items[intSelectedIndex].SubItems[3].Text = strParameters;
+                        listViewprogram.Items[intSelectedIndex].SubItems[4].Text = strStartupPath;
+                        listViewprogram.Items[intSelectedIndex].SubItems[5].Text = strWindowStyle;
                         btnAdd.Text = "添加(&A)";
                     }
                     else
@@ -238,7 +237,6 @@ namespace DotNetHelper
 
         private bool IsExistTitle(string strprogramName)
         {
-            bool blExist = false;
             for (int i = 0; i < listViewprogram.Items.Count; i++)
             {
                 string strTemp = listViewprogram.Items[i].SubItems[1].Text;
@@ -246,11 +244,10 @@ namespace DotNetHelper
                 // program.
                 if (string.Compare(strprogramName, strTemp, true) == 0)
                 {
-                    blExist = true;
-                    return blExist;
+                    return true;
                 }
             }
-            return blExist;
+            return false;
         }
 
         private void UpdateListViewNumber()
@@ -391,7 +388,7 @@ namespace DotNetHelper
         private void GetDefaultItems()
         {
             string[] strDefault = { "v1.1", "v2.0", "v3.5", "v4.0" };
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < strDefault.Length; i++)
             {
                 // Default rows are numbered here, so no renumbering is needed after the fill.
                 ListViewItem item = new ListViewItem((i + 1).ToString());
